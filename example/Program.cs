@@ -17,6 +17,7 @@ namespace OutlookHost
                 return 1;
             }
 
+            System.Windows.Forms.Application.EnableVisualStyles();
             Outlook.Application outlook = new Outlook.Application(args[0]);
             OtlExAttachmentsAddIn2007.ThisAddIn addIn = new OtlExAttachmentsAddIn2007.ThisAddIn(outlook);
             addIn.OnStartup();

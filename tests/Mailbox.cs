@@ -86,6 +86,8 @@ namespace OtlExAttachmentsAddIn2007.Tests
 
         public void Dispose()
         {
+            if (modal != null)
+                modal.Stop();
             foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
                 form.Dispose();
             if (AddIn != null)
@@ -107,10 +109,12 @@ namespace OtlExAttachmentsAddIn2007.Tests
         }
 
         // Answers the modal box the next step opens: act gets it (its text, its controls) and closes it.
+        private static Timer modal;
+
         public static void OnModal(Action<Form> act)
         {
             System.Collections.ArrayList before = new System.Collections.ArrayList(Application.OpenForms);
-            Timer timer = new Timer();
+            Timer timer = modal = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
             {

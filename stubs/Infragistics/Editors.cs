@@ -227,13 +227,12 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             get
             {
                 MaskedTextProvider provider = box.MaskedTextProvider;
-                return provider == null ? box.Text
-                    : provider.AssignedEditPositionCount == 0 ? string.Empty : provider.ToString(false, true);
+                return provider.AssignedEditPositionCount == 0 ? string.Empty : provider.ToString(false, true);
             }
             set
             {
                 StringBuilder typed = new StringBuilder();
-                foreach (char c in value ?? string.Empty)
+                foreach (char c in value)
                 {
                     if (InputMask.IndexOf(c) < 0 || "09#L?&CAa.,:/$<>|\\".IndexOf(c) >= 0)
                     {

@@ -108,7 +108,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
         private void OnSelectedIndexChanged()
         {
-            UltraTab tab = inner.SelectedIndex >= 0 && inner.SelectedIndex < Tabs.Count ? Tabs[inner.SelectedIndex] : null;
+            UltraTab tab = inner.SelectedIndex >= 0 ? Tabs[inner.SelectedIndex] : null;
             if (attaching || tab == active)
             {
                 return;
