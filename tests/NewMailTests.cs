@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -19,6 +20,32 @@ namespace OtlExAttachmentsAddIn2007.Tests
         {
             string eml = box.Mail("../neu.eml", "Bernd Muster", "bernd@example.org", "Neue Lieferung", attachments);
             return box.Outlook.DeliverNewMail(eml);
+        }
+
+        [Fact]
+        public void TheHostLoadsTheAddInAndNewMailIsSavedAlsoAfterTheFirstStart()
+        {
+            string home = Path.Combine(box.Root, "home");
+            string host = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OutlookHost.exe");
+            for (int start = 0; start < 2; start++)
+            {
+                string eml = box.Mail("../neu.eml", "Bernd Muster", "bernd@example.org", "Neue Lieferung", "neu" + start + ".pdf", "virus.exe");
+                ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + host + "\" \"" + box.Store + "\" --deliver \"" + eml + "\"");
+                info.UseShellExecute = false;
+                info.RedirectStandardOutput = true;
+                info.RedirectStandardError = true;
+                info.EnvironmentVariables["HOME"] = home;
+                info.EnvironmentVariables["XDG_CONFIG_HOME"] = home + "/.config";
+                info.EnvironmentVariables["XDG_DATA_HOME"] = home + "/.local/share";
+                using (Process process = Process.Start(info))
+                {
+                    Assert.Equal("Neue Mail zugestellt: Inbox/neu.eml", process.StandardOutput.ReadToEnd().Trim() + process.StandardError.ReadToEnd());
+                    process.WaitForExit();
+                    Assert.Equal(0, process.ExitCode);
+                }
+            }
+            string saved = Path.Combine(home, "Outlook ExAttachments", "bernd@example.org");
+            Assert.Equal(new string[] { "neu0.pdf", "neu1.pdf" }, Array.ConvertAll(Directory.GetFiles(saved), Path.GetFileName));
         }
 
         [Fact]
