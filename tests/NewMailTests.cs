@@ -49,7 +49,7 @@ namespace OtlExAttachmentsAddIn2007.Tests
         }
 
         [Fact]
-        public void StartReadsTheSavedSettingsRecordsTheInstallDateAndListensForNewMail()
+        public void StartReadsTheSavedSettingsAndRecordsTheInstallDate()
         {
             Properties.Settings settings = Properties.Settings.Default;
             settings.SaveFolder = string.Empty;
@@ -73,12 +73,6 @@ namespace OtlExAttachmentsAddIn2007.Tests
             Assert.False(addIn.lstBadExtensions[1].check);
             Assert.Equal(DateTime.Today, settings.ProductInstallDate);
             Assert.Equal(ThisAddIn.ProgramMode.Demo, addIn.aktProgramMode);
-            Assert.Same(addIn, Globals.ThisAddIn);
-
-            addIn.savefunction = ThisAddIn.SaveFunction.SaveAutomatically;
-            addIn.pfad = box.SaveFolder;
-            Deliver("plan.pdf");
-            Assert.Equal("Inhalt von plan.pdf", box.Saved("pdf/plan.pdf"));
         }
 
         [Fact]

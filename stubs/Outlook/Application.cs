@@ -3,8 +3,8 @@
 // The folder is the store's root folder, each sub-folder an Outlook folder, Inbox/ the inbox and
 // Contacts/ the contacts; *.eml files are mails, *.vcf files contacts.
 using System;
-using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.IO;
 
 namespace Microsoft.Office.Interop.Outlook
@@ -187,43 +187,24 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    public class Folders : IEnumerable
+    public class Folders : ReadOnlyCollection<MAPIFolder>
     {
-        private readonly IList<MAPIFolder> folders;
-
         internal Folders(IList<MAPIFolder> folders)
+            : base(folders)
         {
-            this.folders = folders;
         }
 
         public MAPIFolder GetFirst()
         {
-            return folders.Count > 0 ? folders[0] : null;
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return folders.GetEnumerator();
+            return Count > 0 ? this[0] : null;
         }
     }
 
-    public class Items : IEnumerable
+    public class Items : ReadOnlyCollection<object>
     {
-        private readonly List<object> items;
-
-        internal Items(List<object> items)
+        internal Items(IList<object> items)
+            : base(items)
         {
-            this.items = items;
-        }
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return items.GetEnumerator();
         }
     }
 }

@@ -1,8 +1,8 @@
 // Stand-in for Outlook's object model (Microsoft.Office.Interop.Outlook), not Outlook's code:
 // a MailItem is an *.eml file of the mailbox folder, parsed with MimeKit; a ContactItem an *.vcf file.
 using System;
-using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.IO;
 using MimeKit;
 
@@ -85,23 +85,11 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    public class Attachments : IEnumerable
+    public class Attachments : ReadOnlyCollection<Attachment>
     {
-        private readonly List<Attachment> attachments;
-
-        internal Attachments(List<Attachment> attachments)
+        internal Attachments(IList<Attachment> attachments)
+            : base(attachments)
         {
-            this.attachments = attachments;
-        }
-
-        public int Count
-        {
-            get { return attachments.Count; }
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            return attachments.GetEnumerator();
         }
     }
 
