@@ -356,6 +356,8 @@ namespace Infragistics.Win.UltraWinListView
     public class UltraListView : Control, ISupportInitialize
     {
         internal readonly ListView Inner = new ListView();
+        private ListViewItem doubleClickedItem;
+        private bool doubleClickedChecked;
 
         public UltraListView()
         {
@@ -363,6 +365,7 @@ namespace Infragistics.Win.UltraWinListView
             Inner.View = System.Windows.Forms.View.Details;
             Inner.MouseMove += (s, e) => OnMouseMove(e);
             Inner.ItemActivate += (s, e) => OnItemActivate();
+            Inner.MouseDown += (s, e) => OnInnerMouseDown(e);
             Inner.MouseDoubleClick += (s, e) => OnInnerDoubleClick(e);
             Controls.Add(Inner);
             MainColumn = new UltraListViewMainColumn();
@@ -465,8 +468,19 @@ namespace Infragistics.Win.UltraWinListView
             }
         }
 
+        // The inner ListView toggles the check box of a double-clicked item; the check state is kept as it was.
+        private void OnInnerMouseDown(MouseEventArgs e)
+        {
+            doubleClickedItem = e.Clicks > 1 ? Inner.GetItemAt(e.X, e.Y) : null;
+            doubleClickedChecked = doubleClickedItem != null && doubleClickedItem.Checked;
+        }
+
         private void OnInnerDoubleClick(MouseEventArgs e)
         {
+            if (doubleClickedItem != null)
+            {
+                doubleClickedItem.Checked = doubleClickedChecked;
+            }
             UltraListViewItem item = ItemFromPoint(e.Location);
             if (item != null)
             {
