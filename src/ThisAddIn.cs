@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using Infragistics.Win;
@@ -171,7 +172,7 @@ namespace OtlExAttachmentsAddIn2007
         {
             string sSaveRuleFolder = GetSaveRuleFolder(mailItem.SenderEmailAddress);
 
-            foreach (Outlook.Attachment objAtt in mailItem.Attachments)
+            foreach (Outlook.Attachment objAtt in mailItem.Attachments.Cast<Outlook.Attachment>().ToList())
             {
                 string attFileName = Path.GetFileName(objAtt.FileName);
                 if (string.IsNullOrEmpty(attFileName) || attFileName == "." || attFileName == "..")
@@ -195,13 +196,23 @@ namespace OtlExAttachmentsAddIn2007
                     Directory.CreateDirectory(sSaveFolder);
                 }
 
-                objAtt.SaveAsFile(sSaveFolder + "\\" + attFileName);
+                objAtt.SaveAsFile(GetFreeFileName(sSaveFolder, attFileName));
 
                 if (DeleteAfterSave)
                 {
                     objAtt.Delete();
+                    mailItem.Save();
                 }
             }
+        }
+
+        // Pfad zum Speichern im Ordner; eine gleichnamige Datei wird nicht überschrieben, sondern "Name (2).ext" usw. gewählt
+        internal static string GetFreeFileName(string folder, string fileName)
+        {
+            string path = folder + "\\" + fileName;
+            for (int i = 2; File.Exists(path); i++)
+                path = folder + "\\" + Path.GetFileNameWithoutExtension(fileName) + " (" + i + ")" + Path.GetExtension(fileName);
+            return path;
         }
 
         // Ordner einer Ausnahmeregel (die Datei, die frmSettings schreibt) für diesen Absender, sonst null

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Outlook = Microsoft.Office.Interop.Outlook;
@@ -273,6 +274,7 @@ namespace OtlExAttachmentsAddIn2007
                     {
                         this.ugSaveRules.Rows[e.Cell.Row.Index].Delete(true);
                         this.ugSaveRules.UpdateData();
+                        this.ugSaveRules_AfterRowUpdate(this.ugSaveRules, null);
                     }
                     catch (Exception)
                     {
@@ -400,14 +402,16 @@ namespace OtlExAttachmentsAddIn2007
                     oType = pRegistryKey.GetValue("");
                     if (oType != null)
                     {
-                        sApp = oType.ToString().ToLower();
-                        if (oType.ToString().Substring(0, 1) != "C")
-                            sApp = sApp.Remove(0, 1);
-                        sApp = sApp.Remove(sApp.IndexOf("exe") + 3);
+                        sApp = Environment.ExpandEnvironmentVariables(oType.ToString()).ToLower();
+                        if (sApp.StartsWith("\""))
+                            sApp = sApp.Substring(1, sApp.IndexOf('"', 1) - 1);
+                        else if (sApp.Contains("exe"))
+                            sApp = sApp.Remove(sApp.IndexOf("exe") + 3);
                         if (!(string.IsNullOrEmpty(Path.GetFileName(sApp))))
                         {
                             Icon sysIcon = Icon.ExtractAssociatedIcon(sApp);
                             Bitmap bmp = sysIcon.ToBitmap();
+                            sysIcon.Dispose();
 
                             item.Appearance.Image = bmp;
                         }
@@ -601,42 +605,56 @@ namespace OtlExAttachmentsAddIn2007
 
             if (pRegistryKey != null)
             {
-                string sApp = string.Empty;
-                object oType = pRegistryKey.GetValue("");
-
-                pRegistryKey = Registry.ClassesRoot.OpenSubKey(oType.ToString());
-
-                oType = pRegistryKey.GetValue("");
-
-                if (oType == null)
+                try
                 {
-                    ulvItem.SubItems["FileType"].Value = "unbekannt";
-                    _filetype = "unbekannt";
-                }
-                else
-                {
-                    ulvItem.SubItems["FileType"].Value = oType;
-                    _filetype = oType.ToString();
-                }
+                    string sApp = string.Empty;
+                    object oType = pRegistryKey.GetValue("");
 
-                pRegistryKey = pRegistryKey.OpenSubKey("Shell\\Open\\Command");
-                oType = pRegistryKey.GetValue("");
-                if (oType != null)
-                {
-                    sApp = oType.ToString().ToLower();
-                    if (oType.ToString().Substring(0, 1) != "C")
-                    sApp = sApp.Remove(0, 1);
-                    sApp = sApp.Remove(sApp.IndexOf("exe") + 3);
-                    if (!(string.IsNullOrEmpty(Path.GetFileName(sApp))))
+                    pRegistryKey = Registry.ClassesRoot.OpenSubKey(oType.ToString());
+
+                    oType = pRegistryKey.GetValue("");
+
+                    if (oType == null)
                     {
-                        Icon sysIcon = Icon.ExtractAssociatedIcon(sApp);
-                        Bitmap bmp = sysIcon.ToBitmap();
+                        ulvItem.SubItems["FileType"].Value = "unbekannt";
+                        _filetype = "unbekannt";
+                    }
+                    else
+                    {
+                        ulvItem.SubItems["FileType"].Value = oType;
+                        _filetype = oType.ToString();
+                    }
 
-                        ulvItem.Appearance.Image = bmp;
+                    pRegistryKey = pRegistryKey.OpenSubKey("Shell\\Open\\Command");
+                    oType = pRegistryKey.GetValue("");
+                    if (oType != null)
+                    {
+                        sApp = Environment.ExpandEnvironmentVariables(oType.ToString()).ToLower();
+                        if (sApp.StartsWith("\""))
+                            sApp = sApp.Substring(1, sApp.IndexOf('"', 1) - 1);
+                        else if (sApp.Contains("exe"))
+                            sApp = sApp.Remove(sApp.IndexOf("exe") + 3);
+                        if (!(string.IsNullOrEmpty(Path.GetFileName(sApp))))
+                        {
+                            Icon sysIcon = Icon.ExtractAssociatedIcon(sApp);
+                            Bitmap bmp = sysIcon.ToBitmap();
+                            sysIcon.Dispose();
+
+                            ulvItem.Appearance.Image = bmp;
+                        }
+                    }
+                    else
+                    {
+                        ulvItem.Appearance.Image = SystemIcons.Application.ToBitmap();
                     }
                 }
-                else
+                catch (SystemException)
                 {
+                    if (_filetype == string.Empty)
+                    {
+                        ulvItem.SubItems["FileType"].Value = "unbekannt";
+                        _filetype = "unbekannt";
+                    }
                     ulvItem.Appearance.Image = SystemIcons.Application.ToBitmap();
                 }
             }
@@ -715,10 +733,12 @@ namespace OtlExAttachmentsAddIn2007
                     usbStatus.Panels[0].Text = item.Value.ToString();
                     this.usbStatus.Refresh();
 
-                    Outlook.MailItem mailItem = (Outlook.MailItem)Globals.ThisAddIn.Application.Session.GetItemFromID(item.Tag.ToString(), Globals.ThisAddIn.Application.Session.DefaultStore.StoreID);
+                    Outlook.MailItem mailItem = (Outlook.MailItem)Globals.ThisAddIn.Application.Session.GetItemFromID(item.Tag.ToString(), Globals.ThisAddIn.Application.Session.Folders.GetFirst().StoreID);
 
                     // Hier wird der Basis-Dateioldeordner gesetzt
                     string sSaveRuleFolder = uteSaveFolder.Text + @"\" + item.Group.Text;
+                    if (!Path.GetFullPath(sSaveRuleFolder + @"\").StartsWith(Path.GetFullPath(uteSaveFolder.Text + @"\")))
+                        sSaveRuleFolder = uteSaveFolder.Text;
 
                     // Hier wird nach Sonderfällen gesucht
                     foreach (UltraDataRow row in udsSaveRules.Rows)
@@ -735,7 +755,7 @@ namespace OtlExAttachmentsAddIn2007
                     }
 
                     // Hier werde die Anhänge gespeichert
-                    foreach (Outlook.Attachment objAtt in mailItem.Attachments)
+                    foreach (Outlook.Attachment objAtt in mailItem.Attachments.Cast<Outlook.Attachment>().ToList())
                     {
                         if (item.Value.ToString().Equals(objAtt.DisplayName))
                         {
@@ -743,12 +763,13 @@ namespace OtlExAttachmentsAddIn2007
                             if (string.IsNullOrEmpty(attFileName) || attFileName == "." || attFileName == "..")
                                 continue;
 
-                            objAtt.SaveAsFile(sSaveRuleFolder + @"\" + attFileName);
+                            objAtt.SaveAsFile(ThisAddIn.GetFreeFileName(sSaveRuleFolder, attFileName));
                             cntAtt++;
 
                             if (uchkTaskDeleteAttachments.Checked)
                             {
                                 objAtt.Delete();
+                                mailItem.Save();
                             }
                         }
                     }

@@ -39,9 +39,11 @@ namespace OtlExAttachmentsAddIn2007.Tests
                 info.EnvironmentVariables["XDG_DATA_HOME"] = home + "/.local/share";
                 using (Process process = Process.Start(info))
                 {
-                    Assert.Equal("Neue Mail zugestellt: Inbox/neu.eml", process.StandardOutput.ReadToEnd().Trim() + process.StandardError.ReadToEnd());
+                    // stderr only for the failure text: Mono's X layer at times writes "Could not set X locale modifiers" there
+                    string output = process.StandardOutput.ReadToEnd().Trim(), errors = process.StandardError.ReadToEnd();
                     process.WaitForExit();
-                    Assert.Equal(0, process.ExitCode);
+                    Assert.True(process.ExitCode == 0, errors);
+                    Assert.Equal("Neue Mail zugestellt: Inbox/neu.eml", output);
                 }
             }
             string saved = Path.Combine(home, "Outlook ExAttachments", "bernd@example.org");
@@ -97,9 +99,11 @@ namespace OtlExAttachmentsAddIn2007.Tests
             box.Start();
 
             Deliver("neu.pdf", "tool.exe");
+            Deliver("neu.pdf");
 
             Assert.NotNull(box.Saved("bernd@example.org/tool.exe"));
             Assert.NotNull(box.Saved("bernd@example.org/neu.pdf"));
+            Assert.NotNull(box.Saved("bernd@example.org/neu (2).pdf"));
             Assert.Equal(0, ((Microsoft.Office.Interop.Outlook.MailItem)box.Outlook.Session.GetItemFromID("Inbox/neu.eml", box.Store)).Attachments.Count);
         }
 

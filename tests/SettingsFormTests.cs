@@ -162,6 +162,8 @@ namespace OtlExAttachmentsAddIn2007.Tests
             Assert.Contains("Zeile löschen", prompt);
             Assert.Contains("Sie haben 1 Zeile zum Löschen markiert. Wollen Sie diese Zeile löschen?", prompt);
             Assert.Single(grid.Rows);
+            form.Close();
+            Assert.Single(Find<UltraGrid>(box.Open(), "ugSaveRules").Rows);
         }
 
         [Fact]
@@ -231,36 +233,40 @@ namespace OtlExAttachmentsAddIn2007.Tests
         public void ActionsTabListsEveryAttachmentGroupedAndShowsItsMail()
         {
             Properties.Settings.Default.GroupBy = 1;
+            Registry.ClassesRoot.CreateSubKey(".otlexleer");
+            box.Mail("Archiv/04.eml", "Carla Neu", "carla@example.org", "Ohne Anwendung", "daten.otlexleer");
             box.Start();
             frmSettings form = box.Open();
             UltraListView list = Find<UltraListView>(form, "ulvAttachments");
 
             ShowTab(form, 2);
 
-            Assert.Equal(5, list.Items.Count);
-            Assert.Equal(2, list.Groups.Count);
+            Assert.Equal(6, list.Items.Count);
+            Assert.Equal(3, list.Groups.Count);
             UltraListViewItem angebot = list.Items[0];
             Assert.Equal("angebot.pdf", angebot.Text);
             Assert.Equal("Anna Beispiel", angebot.Group.Text);
             Assert.Equal("Archiv", angebot.SubItems["Folder"].Value);
-            Assert.Equal("Bernd Muster", list.Items[3].SubItems["SenderName"].Value);
-            Assert.Equal(5, list.CheckedItems.Count);
+            Assert.Equal("Carla Neu", list.Items[1].Group.Text);
+            Assert.Equal("unbekannt", list.Items[1].SubItems["FileType"].Value);
+            Assert.Equal("Bernd Muster", list.Items[4].SubItems["SenderName"].Value);
+            Assert.Equal(6, list.CheckedItems.Count);
             Assert.True(Find<UltraButton>(form, "ubtnTaskSaveAll").Enabled);
 
             Click(Find<UltraButton>(form, "ubtnTaskUncheckAll"));
             Assert.Empty(list.CheckedItems);
             Click(Find<UltraButton>(form, "ubtnTaskCheckAll"));
-            Assert.Equal(5, list.CheckedItems.Count);
+            Assert.Equal(6, list.CheckedItems.Count);
 
             Find<UltraOptionSet>(form, "uosGroupBy").CheckedIndex = 3;
             Click(Find<UltraButton>(form, "ubtnTaskFillListView"));
             Assert.Equal("a", list.Items[0].Group.Text);
-            Assert.Equal(5, list.Groups.Count);
+            Assert.Equal(6, list.Groups.Count);
 
             ListView inner = (ListView)list.Controls[0];
-            Point at = inner.Items[0].Bounds.Location + new Size(5, 5);
+            Point at = inner.Items[1].Bounds.Location + new Size(5, 5);
             Mailbox.Raise(inner, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, at.X, at.Y, 0));
-            Assert.Equal("Altes Angebot", Find<UltraLabel>(form, "ulblMailSubject").Text);
+            Assert.Equal("Ohne Anwendung", Find<UltraLabel>(form, "ulblMailSubject").Text);
             Assert.StartsWith(new DateTime(2026, 12, 7, 10, 30, 0, DateTimeKind.Utc).ToLocalTime().ToShortDateString(), Find<UltraLabel>(form, "ulblMailReceivedTime").Text);
 
             Find<UltraCheckEditor>(form, "uchkShowMailDetails").Checked = true;
@@ -271,6 +277,8 @@ namespace OtlExAttachmentsAddIn2007.Tests
         public void SaveAllSavesTheCheckedAttachmentsIntoTheirGroupAndDeletesThemFromTheMails()
         {
             Properties.Settings.Default.GroupBy = 1;
+            box.Mail("Archiv/04.eml", "Anna Beispiel", "anna@example.org", "Neues Angebot", "angebot.pdf");
+            box.Mail("Archiv/05.eml", "\"../../Boese\"", "boese@example.org", "Boese", "boese.txt");
             box.Start();
             frmSettings form = box.Open();
             ShowTab(form, 2);
@@ -286,8 +294,10 @@ namespace OtlExAttachmentsAddIn2007.Tests
             Mailbox.OnModal(delegate(Form msg) { report = TextOf(msg); msg.DialogResult = DialogResult.OK; });
             Click(Find<UltraButton>(form, "ubtnTaskSaveAll"));
 
-            Assert.Contains("4 Anhänge gespeichert.", report);
+            Assert.Contains("6 Anhänge gespeichert.", report);
             Assert.Equal("Inhalt von angebot.pdf", box.Saved("Anna Beispiel/angebot.pdf"));
+            Assert.Equal("Inhalt von angebot.pdf", box.Saved("Anna Beispiel/angebot (2).pdf"));
+            Assert.Equal("Inhalt von boese.txt", box.Saved("boese.txt"));
             Assert.Equal("Inhalt von liste.txt", box.Saved("Bernd Muster/liste.txt"));
             Assert.Null(box.Saved("Bernd Muster/tool.exe"));
             string programm = File.ReadAllText(Path.Combine(box.Store, "Inbox", "02.eml"));

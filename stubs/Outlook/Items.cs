@@ -60,6 +60,12 @@ namespace Microsoft.Office.Interop.Outlook
             }
         }
 
+        // Writes the mail back to its file (Outlook keeps a removed attachment only after Save).
+        public void Save()
+        {
+            message.WriteTo(file);
+        }
+
         private MailboxAddress Sender
         {
             get
