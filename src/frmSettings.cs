@@ -737,6 +737,7 @@ namespace OtlExAttachmentsAddIn2007
 
                     // Hier wird der Basis-Dateioldeordner gesetzt
                     string sSaveRuleFolder = uteSaveFolder.Text + @"\" + item.Group.Text;
+                    // Ein Gruppenname (z. B. ein Absendername mit "..\") führt nicht aus dem Speicherordner heraus
                     if (!Path.GetFullPath(sSaveRuleFolder + @"\").StartsWith(Path.GetFullPath(uteSaveFolder.Text + @"\")))
                         sSaveRuleFolder = uteSaveFolder.Text;
 

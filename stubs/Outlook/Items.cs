@@ -60,7 +60,7 @@ namespace Microsoft.Office.Interop.Outlook
             }
         }
 
-        // Writes the mail back to its file (Outlook keeps a removed attachment only after Save).
+        // Writes the mail back to its file, as Outlook's Save keeps its changes (Attachment.Delete here writes at once too).
         public void Save()
         {
             message.WriteTo(file);
