@@ -6,7 +6,7 @@ using Xunit;
 
 namespace OtlExAttachmentsAddIn2007.Tests
 {
-    // Job 1 (start) and job 10 (new mail), and the rules they rest on.
+    // Start and new mail, and the rules they rest on.
     public class NewMailTests : IDisposable
     {
         private readonly Mailbox box = new Mailbox();

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace OtlExAttachmentsAddIn2007.Tests
 {
-    // Jobs 2 to 9: the settings dialog, driven through its controls as a user drives it.
+    // The settings dialog, driven through its controls as a user drives it.
     public class SettingsFormTests : IDisposable
     {
         private readonly Mailbox box = new Mailbox();
